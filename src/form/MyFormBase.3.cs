@@ -3,12 +3,12 @@ namespace form {
 using java.lang;
 using java.util;
 
-using bririlin;
-using bririlin.unity;
-using bririlin.unity.form;
-using bririlin.unity.graphics;
-using bririlin.unity.ui;
-using bririlin.unity.util;
+using kairo;
+using kairo.unity;
+using kairo.unity.form;
+using kairo.unity.graphics;
+using kairo.unity.ui;
+using kairo.unity.util;
 
 
 

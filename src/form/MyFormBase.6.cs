@@ -148,7 +148,7 @@ namespace form
 		}
 		public void CallHumanFireOn(int THumanIndex,int TFireIndex){
 			
-			if(HumanFire[THumanIndex] > TFireIndex && MainMode == 0 && MainForm == 0){
+			if(HumanFire[THumanIndex] > TFireIndex && MainMode == 0 && ModeForm == 0){
 				SoundPlay(1, 9);
 			}
 			HumanFire[THumanIndex]=(sbyte)TFireIndex;

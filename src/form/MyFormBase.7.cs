@@ -665,7 +665,7 @@ namespace form {
             if (pageMax > 1) {
                 flag |= WNDFLAG_LEFT_ARW | WNDFLAG_RIGHT_ARW;
             }
-            apdat_.DrawWindow(g, width + 2, height, 0, title);
+            DrawWindow(g, width + 2, height, 0, title);
             if (apdat_.IsTopForm(this)) {
                 if (BitUtil.Check(flag, WNDFLAG_LEFT_ARW)) {
                     apdat_.resCom_.seb[0].DrawFrame(g, (float) ((120 - (width / 2)) + NEWS_500MAN - ((draw_ % NEWS_SERVICE) / 5)), (float) (8 + ((240 - height) / 2)), apdat_.resCom_.img, 3, -1);
@@ -687,7 +687,7 @@ namespace form {
             drawWindow_tmp[WNDRET_BOX_WIDTH] = (drawWindow_tmp[WNDRET_BOX_RIGHT] - drawWindow_tmp[WNDRET_BOX_LEFT]) + 1;
             drawWindow_tmp[WNDRET_BOX_HEIGHT] = (drawWindow_tmp[WNDRET_BOX_BOTTOM] - drawWindow_tmp[WNDRET_BOX_TOP]) + 1;
             if (BitUtil.Check(flag, WNDFLAG_BOX)) {
-                apdat_.DrawBox(g, drawWindow_tmp[WNDRET_BOX_LEFT], drawWindow_tmp[WNDRET_BOX_TOP], drawWindow_tmp[WNDRET_BOX_RIGHT], drawWindow_tmp[WNDRET_BOX_BOTTOM]);
+                DrawBox(g, drawWindow_tmp[WNDRET_BOX_LEFT], drawWindow_tmp[WNDRET_BOX_TOP], drawWindow_tmp[WNDRET_BOX_RIGHT], drawWindow_tmp[WNDRET_BOX_BOTTOM]);
             }
             return drawWindow_tmp;
         }

@@ -10,7 +10,7 @@ using kairo.unity.util;
 
 namespace form
 {
-	public class MyFormBase : kairo.unity.form.FormBase
+	public partial class MyFormBase : kairo.unity.form.FormBase
 	{
 		internal const int FALL_TIME = 60;
         internal static int RoyalCDMoney;
@@ -35,7 +35,7 @@ namespace form
 		internal static kairo.unity.ui.Font font;
 
 		internal static int ZyuminIndex;
-		internal static string[] NewsText;
+		internal static string[] NewsText = new string[120];
 		internal static string newsGoods;
 		internal const int NEWS_FAN2 = 17;
 
@@ -656,7 +656,7 @@ namespace form
 				g.SetFont( font );
 				g.SetColor( 30, 30, 30 );
 				g.DrawString( ZyuminName[num2], (float)( num3 + 36 ), (float)( ty + 8 ) );
-				DrawProcess( g, num3 + 58, ty + 19, HumanKiryokuMax[num] * 60 / 500, HumanKiryokuNow[num], HumanKiryokuMax[num] );
+				DrawProcess( g, num3 + 58, ty + 19, HumanKiryokuMax[num] * 60 / 500, HumanKiryokuNow[num], HumanKiryokuMax[num], 0 );
 				font.SetSize( 12, useExt: true );
 				g.SetFont( font );
 				g.SetColor( 255, 120, 30 );
@@ -684,7 +684,7 @@ namespace form
 			if( MainMode == 0 && ModeForm == 0 )
 			{
 				// The touch area starts 12 px above the tab and is 36 px tall.
-				surface.GameView.AddTouch( g, 33, num3, 156, 120, 36, t5 );
+				kairo.unity.surface.GameView.AddTouch( g, 33, num3, 156, 120, 36, t5 );
 			}
 		}
 
@@ -701,55 +701,6 @@ namespace form
 		}
 
 		private static int fontSize_;
-		public static int TimeDay;
-		public static string OfficeName;
-		internal static int[] RecordPointIndex;
-		internal static string[][] SyogoName;
-		internal static string[] ThemaName;
-		internal static int[] GoodsMatomeKingaku;
-		internal static int[] GoodsMatomeHanbai;
-		internal static int[] GoodsLevel;
-		internal static int[] GoodsZaiko;
-		internal static int[] GoodsUrikireFlag;
-		internal static int[][] GoodsCombi;
-		internal static int[][] GoodsHanbai;
-		internal static int[][] GoodsUriage;
-		internal static int[] GoodsMonthHanbai_;
-		internal static int[] GoodsRieki;
-		internal static int[] GoodsExp;
-		internal static int[] GoodsLive;
-		internal static int[][] GoodsCombiHidden;
-		internal static string[] ZyuminName;
-		public static sbyte[] ZyuminGraph;
-		internal static short[] ZyuminCDMax;
-		internal static int[][] ZyuminService;
-		internal static int[] ZyuminSyogoIndex;
-		internal static int[][] ZyuminToroRecord;
-		internal static short[][][] ZyuminNinki;
-		internal static int PointerObjec;
-		internal static int ArtistMax;
-		internal static int[] ArtistHuman;
-		internal static int NewCDStopDay;
-		internal static int TiredAll;
-		internal static int TiredNewCD;
-		internal static short[] HumanNewCDTime;
-		internal static short[] HumanNewCDThemaIndex;
-		internal static int[] HumanHanbai;
-		internal static string[][] HumanCDName;
-		internal static int[][] HumanCDDay;
-		public static sbyte[] HumanZyumin;
-		internal static short[] HumanObjec;
-		internal static int[] HumanKiryokuNow;
-		internal static int[] HumanKiryokuMax;
-		internal static int[][] NinkiHenka;
-		internal static int[] InfoMode;
-		internal static int[] InfoList;
-		internal static int[] List;
-		internal static int ButtonArtistFlag1;
-		internal static int ButtonArtistFlag2;
-		internal static int ButtonArtistCount;
-		internal static int ButtonCount;
-		internal static int[] SinkyokuFlag;
 
 		/// <summary>
 		/// Only one size is saved. A second call before BackFontSize overwrites it.

@@ -18,6 +18,14 @@ namespace form
 
 		internal static int KairoServer = 0;
 
+		internal const int NEWS_50MAN = 13;
+
+		internal const int NEWS_FAN1 = 16;
+
+		internal const int NEWS_FAN3 = 18;
+
+		internal const int NEWS_TROPHY5 = 27;
+
 		internal static readonly int DDEvent = 1;
 
 		internal static readonly int DDEventMax = 11;
@@ -76,6 +84,8 @@ namespace form
 
 		internal static int DebugVisKage = 1;
 
+		internal static int DebugVisNumber = 0;
+
 		internal static int DebugHumanDirec = 1;
 
 		internal static int DebugHumanSmile = 0;
@@ -123,6 +133,10 @@ namespace form
 
 		internal static int[] FukiZWX = new int[96];
 
+		internal static int FukiMax = 0;
+
+		internal static int FukiRank = 0;
+
 		internal static int[] WalkAnime = new int[4] { 0, 1, 0, 2 };
 
 		internal static int[] ClearMax = new int[10];
@@ -162,6 +176,12 @@ namespace form
 		internal static int[] KeyOnFlag = new int[5];
 
 		internal static int[] KeyOnNumFlag = new int[10];
+
+		internal static int KeyPress = 0;
+
+		internal static int KeyAnimeFire = 0;
+
+		internal static int KeyAnimeT = 0;
 
 		internal static string SoftLabel1 = string.Empty;
 
@@ -209,9 +229,15 @@ namespace form
 
 		internal static int[] KaishaBestProject = new int[10];
 
+		internal static int KaishaOffice = 0;
+
+		internal static int KaishaProjectMax = 0;
+
 		internal static int[] TargetX = new int[128];
 
 		internal static int[] TargetY = new int[128];
+
+		internal static int TargetMax = 0;
 
 		internal static int[] HatoX = new int[8];
 
@@ -220,6 +246,12 @@ namespace form
 		internal static int[] HatoPowerY = new int[8];
 
 		internal static int[] HatoTime = new int[8];
+
+		internal static int AudiPointNow = 0;
+
+		internal static int AudiPointZenkaiTime = 0;
+
+		internal static int AudiPointMax = 0;
 
 		internal static int[][] KaraokeNinkiNum = JTool.MakeArray<int[][]>(5, 2);
 
@@ -271,7 +303,13 @@ namespace form
 
 		internal static int[][] RecordZyusyoDay = JTool.MakeArray<int[][]>(32, 5);
 
+		internal static int RecordIndex = 0;
+
+		internal static int RecordToroHituyo = 0;
+
 		internal static string[] SendenName = new string[16];
+
+		internal static int SendenMax = 0;
 
 		internal static int[] SendenPoint = new int[16];
 
@@ -293,6 +331,8 @@ namespace form
 
 		internal static string[] ItemName = new string[16];
 
+		internal static int ItemMax = 0;
+
 		internal static string[] ItemMemo = new string[16];
 
 		internal static int[] ItemPoint = new int[16];
@@ -312,6 +352,8 @@ namespace form
 		internal static string[] SyogoHint = new string[20];
 
 		internal static string[][] SyogoName = JTool.MakeArray<string[][]>(20, 6);
+
+		internal static int SyogoMax = 0;
 
 		internal static string[][][] SyogoTitleKouho = JTool.MakeArray<string[][][]>(20, 6, 3);
 
@@ -333,6 +375,8 @@ namespace form
 
 		internal static int[] SyogoPointIndex = new int[20];
 
+		internal static int SyogoSubIndex = 0;
+
 		internal static int[][] SyogoNewSyogoP = JTool.MakeArray<int[][]>(20, 16);
 
 		internal static sbyte[][] KumiSyogoThemaKako = JTool.MakeArray<sbyte[][]>(20, 96);
@@ -342,6 +386,8 @@ namespace form
 		internal static int[] LessonMaxList = new int[3] { 4, 6, 9 };
 
 		internal static string[] LessonName = new string[32];
+
+		internal static int LessonMax = 0;
 
 		internal static string[] LessonMemo = new string[32];
 
@@ -383,7 +429,29 @@ namespace form
 
 		internal static int LiveButtonHeight = 70;
 
+		internal const int LIVE_MANZOKU_2 = 36;
+
+		internal static int LiveIndex = 0;
+
+		internal static int LiveManzoku = 0;
+
+		internal static int LiveNinkiLong = 0;
+
+		internal static int LiveNinkiPoint = 0;
+
+		internal static int LiveOpenTime = 0;
+
+		internal static int LiveCloseTime = 0;
+
+		internal static int LiveTicketSales = 0;
+
+		internal static int LiveInHumanMax = 0;
+
+		internal static int LiveDokyoMax = 0;
+
 		internal static string[] LiveName = new string[32];
+
+		internal static int LiveMax = 0;
 
 		internal static string[] LiveHumanTypeMemo = new string[32];
 
@@ -420,6 +488,8 @@ namespace form
 		internal static int[][] LiveHumanType = JTool.MakeArray<int[][]>(8, 32);
 
 		internal static string[][] LiveBonus = JTool.MakeArray<string[][]>(32, 5);
+
+		internal static int BonusMax = 0;
 
 		internal static int[][] LiveBonusVal1 = JTool.MakeArray<int[][]>(32, 5);
 
@@ -467,15 +537,55 @@ namespace form
 
 		internal static int[] LiveHumanTime = new int[8];
 
+		internal static int LiveHumanMax = 0;
+
 		internal static int[] DexZyusyoGame = new int[5];
 
 		internal static string[] ZyusyoKouhoName = new string[32];
+
+		internal static int ZyusyoKouhoMax = 0;
 
 		internal static int[] ZyusyoKouhoGraph = new int[32];
 
 		internal static string[] DexRecordName = new string[8] { "チンパン音楽所", "流川音楽事務所", "西山音楽プロ", "おもかわプロ", "さすまたプロ", "モモコ事務所", "ミヨミヨ事務所", "花宇多事務所" };
 
+		internal static int HardHappyouMode = 0;
+
+		internal static string HardHappyouMemo = string.Empty;
+
+		internal static int DexPanelMode = 0;
+
+		internal static int DexPanelTime = 0;
+
+		internal static int DexSpotDegree = 0;
+
+		internal static int DexSpotMode = 0;
+
+		internal static int DexSpotTime = 0;
+
+		internal static int DexToroTime = 0;
+
+		internal static int DexIndex = 0;
+
 		internal static string SceneStringMemo = string.Empty;
+
+		internal static int SceneCount = 0;
+
+		internal static int SceneGraph = 0;
+
+		internal static int SceneHome = 0;
+
+		internal static int SceneMode = 0;
+
+		internal static int SceneStringMode = 0;
+
+		internal static int SceneStringTime = 0;
+
+		internal static int SceneTime = 0;
+
+		internal static int SceneTimeMax = 0;
+
+		internal static int SceneTimeNow = 0;
 
 		internal static int[] HumanSceneX = new int[32];
 
@@ -514,6 +624,8 @@ namespace form
 		internal static int[] HumanSceneSpot = new int[32];
 
 		internal static int[] HumanSceneSpeed = new int[32];
+
+		internal static int HumanSceneMax = 0;
 
 		internal static string[] serviceTypeStr = new string[4] { "物販", "満足度", "入場者", "体力温存" };
 
@@ -569,6 +681,8 @@ namespace form
 
 		internal static int[] HumanDexAlpha = new int[100];
 
+		internal static int HumanDexMax = 0;
+
 		internal static int[] HumanDexStallX = new int[50];
 
 		internal static int[] HumanDexStallY = new int[50];
@@ -594,6 +708,8 @@ namespace form
 		internal static int[] HumanDexStallSpot = new int[50];
 
 		internal static int[] HumanDexStallAlpha = new int[50];
+
+		internal static int HumanDexStallMax = 0;
 
 		internal static int[] HumanGoodsStallX = new int[50];
 
@@ -625,7 +741,15 @@ namespace form
 
 		internal static int[] HumanGoodsStallVar = new int[50];
 
+		internal static int HumanGoodsStallMax = 0;
+
 		internal static int HumanGoodsBuyTime = 20;
+
+		internal static int HumanGoodsBuyCount = 0;
+
+		internal static int HumanGoodsFlag = 0;
+
+		internal static int HumanGoodsStallSorting3 = 0;
 
 		internal static int signStallSwitch = 1;
 
@@ -687,6 +811,8 @@ namespace form
 
 		internal static string[] BosyuName = new string[32];
 
+		internal static int BosyuMax = 0;
+
 		internal static string[] BosyuMemo = new string[32];
 
 		internal static int[] BosyuPoint = new int[32];
@@ -712,6 +838,8 @@ namespace form
 		internal static int[] KirokuThemaLevel = new int[96];
 
 		internal static string[] ThemaName = new string[96];
+
+		internal static int ThemaMax = 0;
 
 		internal static int[] ThemaPoint = new int[96];
 
@@ -748,6 +876,8 @@ namespace form
 		internal static int[] GoodsMatomeHanbai = new int[3];
 
 		internal static string[] GoodsName = new string[32];
+
+		internal static int GoodsMax = 0;
 
 		internal static string[] GoodsMemo = new string[32];
 
@@ -803,6 +933,18 @@ namespace form
 
 		internal static int KaiwaNextNews = -1;
 
+		internal static int KaiwaMax = 0;
+
+		internal static string KaiwaName = string.Empty;
+
+		internal static int KaiwaFaceG = 0;
+
+		internal static int KaiwaMoforiForm = 0;
+
+		internal static int KaiwaNextAction = 0;
+
+		internal static int KaiwaPage = 0;
+
 		internal static string[] KaiwaLine = new string[64];
 
 		internal static int[] DTime2 = new int[8];
@@ -813,9 +955,15 @@ namespace form
 
 		internal static int[] SoundVolume = new int[2];
 
+		internal static int SoundBGM = 0;
+
 		internal static short[] HelpTalk = new short[50];
 
 		internal static short[] NewsTalk = new short[120];
+
+		internal static string[] NewsTitle = new string[120];
+
+		internal static int NewsMax = 0;
 
 		internal static int[] EventCall = new int[300];
 
@@ -836,6 +984,12 @@ namespace form
 		internal static int EventGraphic = 0;
 
 		internal static int[] EventGraphAnime = new int[4];
+
+		internal static int EventTime = 0;
+
+		internal static int EventTextTime = 0;
+
+		internal static int EventStringCenter = 0;
 
 		public static int Shikin = 1500;
 
@@ -880,6 +1034,8 @@ namespace form
 		internal static int[][] HanbaiChart = JTool.MakeArray<int[][]>(16, 10);
 
 		internal static int[][] HanbaiEvent = JTool.MakeArray<int[][]>(16, 10);
+
+		internal static int HanbaiIndex = 0;
 
 		internal static int[] OnpuMakeX = new int[32];
 
@@ -959,6 +1115,8 @@ namespace form
 
 		internal static string[] UnitName = new string[2];
 
+		internal static int UnitFlag = 0;
+
 		internal static int[] Fall = new int[5];
 
 		internal static int[] FallVar = new int[5];
@@ -966,6 +1124,8 @@ namespace form
 		internal static int[] FallCount = new int[5];
 
 		internal static int FallRate = 10;
+
+		internal static int FallFlag = 0;
 
 		internal static sbyte[] ZyuminGraphList = new sbyte[48];
 
@@ -976,6 +1136,8 @@ namespace form
 		internal static sbyte[] ZyuminHuman = new sbyte[128];
 
 		internal static string[] ZyuminName = new string[128];
+
+		internal static int ZyuminMax = 0;
 
 		internal static string[] ZyuminFrom = new string[128];
 
@@ -990,6 +1152,8 @@ namespace form
 		internal static sbyte[] ZyuminEnabled = new sbyte[128];
 
 		internal static int[] ZyuminRetirement = new int[128];
+
+		internal static int ZyuminRetirementMax = 0;
 
 		internal static int[][] ZyuminGoods = JTool.MakeArray<int[][]>(128, 4);
 
@@ -1023,6 +1187,8 @@ namespace form
 
 		internal static string[] ServiceName = new string[6];
 
+		internal static int ServiceMax = 0;
+
 		internal static int[] ServiceHiyou = new int[6];
 
 		internal static int[] ServiceHirou = new int[6];
@@ -1039,7 +1205,13 @@ namespace form
 
 		internal static int[] LiveSelectSong = new int[2];
 
+		internal static bool liveSelectCDFlag = false;
+
 		internal static int[] ZyuminServiceVal = new int[2];
+
+		internal static int serviceType = 0;
+
+		internal static int serviceVal = 0;
 
 		internal static int[] ZyuminKeiyaku = new int[128];
 
@@ -1088,6 +1260,8 @@ namespace form
 		internal static int[] ConceptPoint = new int[8];
 
 		internal static int[] ConceptTuikaPoint = new int[8];
+
+		internal static sbyte ConceptAnime = 0;
 
 		internal static string NewCDNameTemp = string.Empty;
 
@@ -1144,6 +1318,8 @@ namespace form
 		internal static readonly int HumanWidthNearDistan = 500;
 
 		internal static int[] HumanEnabled = new int[16];
+
+		internal static int HumanMax = 0;
 
 		internal static int[] HumanDegree = new int[16];
 
@@ -1321,17 +1497,27 @@ namespace form
 
 		internal static int[] ObjecFukidasiPlus = new int[256];
 
+		internal static int ObjecMax = 0;
+
+		internal static int ObjecIndex = 0;
+
+		internal static int ObjecRefresh = 0;
+
 		internal static int[] InfoMode = new int[32];
 
 		internal static int[] InfoList = new int[32];
 
 		internal static int[] TList = new int[5120];
 
+		internal static int TListMax = 0;
+
 		internal static int[] List = new int[512];
 
 		internal static int[] HumanList = new int[512];
 
 		internal static int[] ZyuminList = new int[512];
+
+		internal static int ZyuminListMax = 0;
 
 		internal static int[] ZyuminAllList = new int[512];
 
@@ -1348,6 +1534,22 @@ namespace form
 		internal static Image[] imgCheckBox = new Image[2];
 
 		internal static Image[] imgTitle = new Image[5];
+
+		internal static Image imgEvent;
+
+		internal static Image imgFloor;
+
+		internal static Image imgFire;
+
+		internal static Image imgIrai;
+
+		internal static Image imgNum;
+
+		internal static Image imgProcess;
+
+		internal static Image imgYorokobi;
+
+		internal static Font font_ = new Font(12);
 
 		internal static int IndexImgFloorMain = -1;
 
@@ -1375,6 +1577,24 @@ namespace form
 
 		internal static sbyte[] FormBackY = new sbyte[128];
 
+		internal static int FormPageNow = 0;
+
+		internal static int FormY = 0;
+
+		internal static int FormX_ = 0;
+
+		internal static int StatusX = 0;
+
+		internal static int MainStatusX = 0;
+
+		internal static int FormTime = 0;
+
+		internal static int FormTime2 = 0;
+
+		internal static int FormTime3 = 0;
+
+		internal static int FormUnload = 0;
+
 		internal static int[] MenuZenkaiY = new int[6];
 
 		internal static int[] MenuTime = new int[5];
@@ -1395,6 +1615,8 @@ namespace form
 				1, 1, 0, 0
 			}
 		};
+
+		internal static Random Rnd = new Random();
 
 		internal static readonly int[] sintbl = new int[240]
 		{
@@ -1641,5 +1863,27 @@ namespace form
 		internal static readonly int WNDRET_BOX_HEIGHT = 11;
 
 		internal static readonly int WNDRET_BOX_END = 12;
+
+		internal main.AppData apdat_;
+
+		internal kairo.unity.form.IApplication app_;
+
+		internal Canvas canvas_;
+
+		internal kairo.unity.form.FormManager formMan_;
+
+		internal kairo.unity.surface.GameView view_;
+
+		internal kairo.unity.surface.GamePad pad_;
+
+		internal kairo.unity.form.SubForm dialog_;
+
+		internal int result_;
+
+		internal int update_;
+
+		internal int draw_;
+
+		internal int[] drawWindow_tmp;
 	}
 }
