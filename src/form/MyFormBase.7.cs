@@ -291,7 +291,9 @@ namespace form {
                     } else {
                         return;
                     }
-                } else {
+                }
+                if (TIndex == 0) {
+                    SoundZenkai[TIndex] = SoundBGM;
                     apdat_.PlayBgm(SoundBGM);
                 }
                 if (TIndex == 1) {
