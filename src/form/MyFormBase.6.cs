@@ -382,10 +382,10 @@ namespace form
 				}
 			}
 			if(HumanIndex>=0){
-				for(int i=0; i<UnitZyumin[HumanIndex].Length; i++){
-					UnitZyumin[HumanIndex][i]=-1;
+				for(int i=0; i<UnitZyumin[ArtistIndex].Length; i++){
+					UnitZyumin[ArtistIndex][i]=-1;
 				}
-				UnitName[HumanIndex]=LT("<0>ｵｰﾙｽﾀｰｽﾞ", ZyuminName[ZyuminIndex]);
+				UnitName[ArtistIndex]=LT("<0>ｵｰﾙｽﾀｰｽﾞ", ZyuminName[ZyuminIndex]);
 			}
 			
 			return Ret;
