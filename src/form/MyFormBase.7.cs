@@ -16,6 +16,9 @@ namespace form {
             int i;
             int[] iArr = new int[]{2, 10, 4, 5};
             for (i = 0; i < 4; i++) {
+                if (i == 0) {
+                    ZyuminParaTuika[ZyuminIndex][2] = ZyuminParaTuika[ZyuminIndex][2] + BandUpParaNow[0];
+                }
                 ZyuminParaTuika[ZyuminIndex][iArr[i]] = ZyuminParaTuika[ZyuminIndex][iArr[i]] + BandUpParaNow[i];
             }
             ModeForm = 77;
