@@ -345,6 +345,15 @@ namespace form {
         public override bool Init() {
             app_ = IApplication.GetCurrentApp();
             apdat_ = AppData.GetInstance();
+            imgMain = apdat_.resSys_.img[DDMain];
+            imgButton = apdat_.resSys_.img[DDInterface];
+            imgNum = apdat_.resSys_.img[DDSysNumber];
+            imgProcess = apdat_.resSys_.img[DDSysProcess];
+            imgFire = apdat_.resSys_.img[DDFire];
+            imgIrai = apdat_.resSys_.img[DDIrai];
+            imgTab = apdat_.imgTab_;
+            imgYorokobi = apdat_.imgYorokobi_;
+            Array.Copy(apdat_.resHuman_.img, imgHuman, DDHumanMax);
             canvas_ = Canvas.GetInstance();
             formMan_ = FormManager.GetInstance();
             view_ = SurfaceManager.view_;

@@ -72,6 +72,16 @@ namespace main
 
 		public ImageResource resInside_ = new ImageResource("inside", MyFormBase.DDInsideMax);
 
+		// The single images the DD* constants index (every index below the sounds at DDSoundS) and the people.
+		public ImageResource resSys_ = new ImageResource("dd", MyFormBase.DDSoundS);
+
+		public ImageResource resHuman_ = new ImageResource("human", MyFormBase.DDHumanMax);
+
+		// No DD* constant names these two.
+		public Image imgTab_ = new Image("tab");
+
+		public Image imgYorokobi_ = new Image("yorokobi");
+
 		public static AppData GetInstance()
 		{
 			return instance_;
