@@ -351,7 +351,7 @@ public partial class MyFormBase : FormBase {
     t = 60 + 30 * (TMode % 2);
     s = 20;
     }
-    if ( TFire >= 0 ) {
+    if ( TFire > 0 ) {
     // The fire animation advances every 3 ticks of KeyAnimeFire through 6 frames. TFire picks the
     // row, starting at 1.
     g.DrawImage(imgFire, (float)(h - 2 - 6 - 1), (float)(f - 1 - 12 - 3 - TJump), 0 + 33 * (KeyAnimeFire / 3 % 6), 50 * (TFire - 1), 33, 50);
