@@ -260,7 +260,7 @@ namespace form
             DrawYen(g, 208, 72, TSum, 0, 1);
             if (ZyuminEnabled[TZyumin] == 3)
             {
-                int THuman = ZyuminEnabled[TZyumin];
+                int THuman = ZyuminHuman[TZyumin];
                 if (TMode == 0)
                 {
                     g.SetColor(60, 100, 200);
