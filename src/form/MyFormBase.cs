@@ -1011,7 +1011,7 @@ namespace form
 
 		internal static int DisplayY = 240;
 
-		internal static int[] HanbaiHuman = new int[32];
+		internal static int[] HanbaiHuman = new int[32] { -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1 };
 
 		internal static int[] HanbaiTime = new int[32];
 
