@@ -184,11 +184,11 @@ namespace form {
 			int hx=LIVE_MANZOKU_2;
 			int hw=38;
 			if(UnitFlag==1){
-				for(s=0;s<UnitZyumin[HumanIndex].Length;s++){
-					if(UnitZyumin[HumanIndex][s]==-1){
+				for(s=0;s<UnitZyumin[ArtistIndex].Length;s++){
+					if(UnitZyumin[ArtistIndex][s]==-1){
 						continue;
 					}
-					LiveHumanZyumin[LiveHumanMax]=UnitZyumin[HumanIndex][s];
+					LiveHumanZyumin[LiveHumanMax]=UnitZyumin[ArtistIndex][s];
 					if(s>=2){
 						LiveHumanX[LiveHumanMax]=hx+hw*(s+1);
 					}else{
