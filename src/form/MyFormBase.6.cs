@@ -335,6 +335,8 @@ namespace form
 				for(int i=0; i<HumanNewCDZenkaiThema[0].Length; i++){
 					HumanNewCDZenkaiThema[HumanIndex][i]=(sbyte)(-1);
 				}
+				HumanFire[HumanIndex]=0;
+				HumanKakoNinki[HumanIndex]=0;
 				for(int i=0; i<(int)(4*2); i++){
 					HumanKakoNinki[HumanIndex]+=ZyuminNinki[ZyuminIndex][i%4][i/4];
 				}
