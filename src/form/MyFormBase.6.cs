@@ -233,15 +233,16 @@ namespace form
 			UnitFlag=1;
 			ZyuminRetirement[ZyuminRetirementMax]=(sbyte)(HumanZyumin[THuman]);
 			ZyuminRetirementMax++;
-			for(int i=0; i<UnitZyumin[ArtistIndex].Length; i++){
-				UnitZyumin[ArtistIndex][i]=-1;
+			int TArtist=HumanArtist(THuman);
+			for(int i=0; TArtist>=0 && i<UnitZyumin[TArtist].Length; i++){
+				UnitZyumin[TArtist][i]=-1;
 			}
 			if(HumanEnabled[THuman] > 0){
 				if(HelpTalk[7]==0){
 					HelpTalk[7]=1;
-					AddEvent(NEWS_100MAN,7,ZyuminIndex);
+					AddEvent(NEWS_100MAN,7,HumanZyumin[THuman]);
 				}
-				AddMessage(LT("<0>さんが引退", ZyuminName[ZyuminIndex]),(int)(ZyuminGraph[ZyuminIndex]));
+				AddMessage(LT("<0>さんが引退", ZyuminName[HumanZyumin[THuman]]),(int)(ZyuminGraph[HumanZyumin[THuman]]));
 				ZyuminEnabled[(int)(HumanZyumin[THuman])]=5;
 				for(int i=0; i<ArtistHuman.Length; i++){
 					if(THuman==ArtistHuman[i]){
@@ -338,7 +339,7 @@ namespace form
 				HumanFire[HumanIndex]=0;
 				HumanKakoNinki[HumanIndex]=0;
 				for(int i=0; i<(int)(4*2); i++){
-					HumanKakoNinki[HumanIndex]+=ZyuminNinki[ZyuminIndex][i%4][i/4];
+					HumanKakoNinki[HumanIndex]+=ZyuminNinki[TZyumin][i%4][i/4];
 				}
 				HumanHanbai[HumanIndex]=-1;
 				HumanNewCDTime[HumanIndex]=(short)0;
@@ -383,11 +384,11 @@ namespace form
 					HumanMax=HumanIndex+1;
 				}
 			}
-			if(HumanIndex>=0){
+			if(Ret>=0){
 				for(int i=0; i<UnitZyumin[ArtistIndex].Length; i++){
 					UnitZyumin[ArtistIndex][i]=-1;
 				}
-				UnitName[ArtistIndex]=LT("<0>ｵｰﾙｽﾀｰｽﾞ", ZyuminName[ZyuminIndex]);
+				UnitName[ArtistIndex]=LT("<0>ｵｰﾙｽﾀｰｽﾞ", ZyuminName[TZyumin]);
 			}
 			
 			return Ret;
