@@ -433,7 +433,7 @@ namespace form
 			for(int i=0; i<MessageTime.Length; i++){
 				if(MessageTime[i]==0){
 					MessageText[i]=(TText);
-					MessageTime[i]=(short)96;
+					MessageTime[i]=(short)wait;
 					MessageMaxTime[i]=MessageTime[i];
 					MessageGraph[i]=TGraph;
 					break;
