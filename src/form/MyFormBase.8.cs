@@ -532,7 +532,7 @@ namespace form
 			}
 
 			// The negative clamp runs before the change check, and the wrap to 0 runs after it, so
-			// a wrap still triggers the pointer setup.
+			// a wrap still triggers the pointer setup, for the first entry.
 			if( InfoIndex < 0 )
 			{
 				InfoIndex = 0;
@@ -544,9 +544,10 @@ namespace form
 				InfoTime = 10;
 				PointerObjec = -1;
 				// A pointer is set only for entries in mode 0 whose slot holds an artist.
-				if( InfoMode[InfoIndex] == 0 && ArtistHuman[InfoList[InfoIndex]] >= 0 )
+				int info = InfoIndex < InfoMax ? InfoIndex : 0;
+				if( InfoMode[info] == 0 && ArtistHuman[InfoList[info]] >= 0 )
 				{
-					PointerObjec = HumanObjec[ArtistHuman[InfoList[InfoIndex]]];
+					PointerObjec = HumanObjec[ArtistHuman[InfoList[info]]];
 					PointerTime = 60;
 				}
 			}
