@@ -72,7 +72,7 @@ namespace form {
 			if(tkihon<80){
 				tlong=tkihon;
 			}else if(tkihon<120){
-				tlong=80+(tkihon-80)*40/40;
+				tlong=80+(tkihon-80)*30/40;
 			}else if(tkihon<160){
 				tlong=110+(tkihon-120)*30/40;
 			}else if(tkihon<200){

@@ -316,7 +316,7 @@ namespace form
 			}
 
 			num += num6;
-			// Example: score 100 gives 80 + 20*40/40 = 100, and score 140 gives 110 + 20*30/40 =
+			// Example: score 100 gives 80 + 20*30/40 = 95, and score 140 gives 110 + 20*30/40 =
 			// 125.
 			if( num < 20 )
 			{
@@ -329,7 +329,7 @@ namespace form
 			}
 			else if( num < 120 )
 			{
-				num2 = 80 + ( num - 80 ) * 40 / 40;
+				num2 = 80 + ( num - 80 ) * 30 / 40;
 			}
 			else if( num < 160 )
 			{
