@@ -44,7 +44,7 @@ namespace Game.Tests
 			MyFormBase.AddOnpu(100, 140, 0, -10, 5, 5);
 			MyFormBase.OnpuAnime();
 			Assert.Equal(new[] { 1, 1, 1 }, MyFormBase.OnpuEnabled[0..3]);
-			MyFormBase.GotoForm(MyFormBase.NEWS_KUTIPAKU);
+			MyFormBase.GotoForm(24);
 			MyFormBase.OnpuAnime();
 			Assert.Equal(new[] { 0, 0, 1 }, MyFormBase.OnpuEnabled[0..3]);
 			Assert.Equal(new[] { 21, 1, 0 }, MyFormBase.OnpuMakeX[0..3]);

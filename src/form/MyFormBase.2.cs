@@ -8,7 +8,7 @@ public partial class MyFormBase : FormBase
 {
     /// <summary>
     /// Advances every active note by one tick: optional jitter, movement, lifetime, and, in
-    /// NEWS_KUTIPAKU mode, turning a landed note into an OnpuMake entry.
+    /// form 24, turning a landed note into an OnpuMake entry.
     /// </summary>
     public static void OnpuAnime() {
         int c;
@@ -17,8 +17,8 @@ public partial class MyFormBase : FormBase
                 // Jitter needs entry 5 of this artist's ZyuminService to be 0. AddService sets
                 // every entry to 1, so jitter only appears after that entry has been cleared.
                 if (ZyuminService[ArtistIndex][5] == 0) {
-                    OnpuX[c] += Rndm(NEWS_SERVICE) - 10;
-                    OnpuY[c] += Rndm(NEWS_SERVICE) - 10;
+                    OnpuX[c] += Rndm(20) - 10;
+                    OnpuY[c] += Rndm(20) - 10;
                 }
                 OnpuX[c] += OnpuPowerX[c];
                 OnpuJump[c] += OnpuPowerY[c];
@@ -35,7 +35,7 @@ public partial class MyFormBase : FormBase
                 // The threshold rises by 4 for each OnpuUp step above 1: OnpuUp 1 gives 127 and
                 // OnpuUp 3 gives 119. Only a note moving down (OnpuPowerY > 0) can land, so a note
                 // still rising through the threshold passes it.
-                if ((ModeForm == NEWS_KUTIPAKU) && (OnpuY[c] / 10 + OnpuJump[c] / 10 >= 119 - 4 * (OnpuUp[c] - 1) + 8 && OnpuPowerY[c] > 0)) {
+                if ((ModeForm == 24) && (OnpuY[c] / 10 + OnpuJump[c] / 10 >= 119 - 4 * (OnpuUp[c] - 1) + 8 && OnpuPowerY[c] > 0)) {
                     OnpuEnabled[c] = 0;
                     int d;
                     int e = -1;
@@ -206,11 +206,11 @@ public partial class MyFormBase : FormBase
         GoodsCombi[GoodsMax][8] = conbi8;
         GoodsCombi[GoodsMax][9] = conbi9;
         GoodsCombi[GoodsMax][10] = conbi10;
-        GoodsCombi[GoodsMax][NEWS_RANC3] = conbi11;
-        GoodsCombi[GoodsMax][NEWS_RANC5] = conbi12;
-        GoodsCombi[GoodsMax][NEWS_50MAN] = conbi13;
-        GoodsCombi[GoodsMax][NEWS_100MAN] = conbi14;
-        GoodsCombi[GoodsMax][NEWS_500MAN] = conbi15;
+        GoodsCombi[GoodsMax][11] = conbi11;
+        GoodsCombi[GoodsMax][12] = conbi12;
+        GoodsCombi[GoodsMax][13] = conbi13;
+        GoodsCombi[GoodsMax][14] = conbi14;
+        GoodsCombi[GoodsMax][15] = conbi15;
         // The eight popularity values fill a 4 x 2 block: the first four go to column 0 of rows
         // 0-3, and the next four go to column 1. The growth values below use the same layout.
         GoodsNinki[GoodsMax][0][0] = conbiC0;
@@ -499,13 +499,13 @@ public partial class MyFormBase : FormBase
             int g = e + 1;
             nextExpTable_[e] = c;
             if (g == 3) {
-                d += NEWS_SERVICE;
+                d += 20;
             }
             if (g == 6) {
                 d += 40;
             }
             if (g == 9) {
-                d += FALL_TIME;
+                d += 60;
             }
             c += d;
         }
@@ -580,7 +580,7 @@ public partial class MyFormBase : FormBase
             // StatusX on the second-to-last weekly column; a length of 10 gives 8.
             if (MainStatusX == 1 && HumanHanbai[HumanIndex] >= 0) {
                 StatusX = HanbaiWeekly[0].Length - 1 - 1;
-                ModeForm = NEWS_SERVICE;
+                ModeForm = 20;
             } else {
                 FormX = 0;
                 ZyuminListMax = 0;
@@ -612,7 +612,7 @@ public partial class MyFormBase : FormBase
             FormY = 0;
             StatusY = 0;
             StatusX = 0;
-            ModeForm = NEWS_RANC5;
+            ModeForm = 12;
             LogD(LT("募集"));
         }
     }

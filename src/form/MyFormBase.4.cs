@@ -226,7 +226,7 @@ namespace form
         {
             int c, d;
             short[][] TTTNinki = JTOOL.MakeArray<short[][]>(5, 2);
-            DrawBox(g, NEWS_FAN2, 85, 219, 195);
+            DrawBox(g, 17, 85, 219, 195);
             g.SetColor(60, 100, 200);
             if (TMode == 0)
             {
@@ -335,8 +335,8 @@ namespace form
                 }
             }
             g.SetClip(0, 90, 240, 19);
-            g.DrawImage(imgIrai, 80, 90, 160, 30, 20, NEWS_FAN4);
-            g.DrawImage(imgIrai, 148, 90, 180, 30, 20, NEWS_FAN4);
+            g.DrawImage(imgIrai, 80, 90, 160, 30, 20, 19);
+            g.DrawImage(imgIrai, 148, 90, 180, 30, 20, 19);
             g.ClearClip();
             g.SetColor(60, 100, 200);
             g.DrawString(LT("男性"), 109, 96);
@@ -352,21 +352,21 @@ namespace form
             {
                 int TNinki = 0;
                 // During the first 40 ticks of mode 1, per-cell changes flash in two windows:
-                // 6..NEWS_100MAN and 21..40. Zero changes are not drawn.
+                // 6..14 and 21..40. Zero changes are not drawn.
                 if (FormTime <= 40 && TMode == 1)
                 {
                     if (NinkiHenka[c % 4][c / 4] != 0)
                     {
                         TTihomi = 1;
-                        if ((FormTime >= 6 && FormTime <= NEWS_100MAN) || FormTime >= 21 && FormTime <= 40)
+                        if ((FormTime >= 6 && FormTime <= 14) || FormTime >= 21 && FormTime <= 40)
                         {
                             if (NinkiHenka[c % 4][c / 4] > 0)
                             {
-                                DrawYen(g, 98 + c / 4 * 68, 128 + NEWS_FAN3 * (c % 4) - 10, NinkiHenka[c % 4][c / 4], 2, 1, 2);
+                                DrawYen(g, 98 + c / 4 * 68, 128 + 18 * (c % 4) - 10, NinkiHenka[c % 4][c / 4], 2, 1, 2);
                             }
                             else if (NinkiHenka[c % 4][c / 4] < 0)
                             {
-                                DrawYen(g, 98 + c / 4 * 68, 128 + NEWS_FAN3 * (c % 4) - 10, NinkiHenka[c % 4][c / 4], 2, 1, 1);
+                                DrawYen(g, 98 + c / 4 * 68, 128 + 18 * (c % 4) - 10, NinkiHenka[c % 4][c / 4], 2, 1, 1);
                             }
                         }
                     }
@@ -377,7 +377,7 @@ namespace form
                     // change.
                     int TY = 0;
                     TTihomi = 1;
-                    g.SetClip(0, 128 + NEWS_FAN3 * (c % 4) - 10, 240, 12);
+                    g.SetClip(0, 128 + 18 * (c % 4) - 10, 240, 12);
                     if (NinkiHenka[c % 4][c / 4] > 0)
                     {
                         TY = 18 - (FormTime - 40);
@@ -385,7 +385,7 @@ namespace form
                         {
                             TY = 0;
                         }
-                        DrawYen(g, 98 + c / 4 * 68, 128 + NEWS_FAN3 * (c % 4) - 10 + TY, ZyuminNinki[TZyumin][c % 4][c / 4] + NinkiHenka[c % 4][c / 4], 0, 1, 2);
+                        DrawYen(g, 98 + c / 4 * 68, 128 + 18 * (c % 4) - 10 + TY, ZyuminNinki[TZyumin][c % 4][c / 4] + NinkiHenka[c % 4][c / 4], 0, 1, 2);
                     }
                     else if (NinkiHenka[c % 4][c / 4] < 0)
                     {
@@ -394,11 +394,11 @@ namespace form
                         {
                             TY = 0;
                         }
-                        DrawYen(g, 98 + c / 4 * 68, 128 + NEWS_FAN3 * (c % 4) - 10 + TY, -(ZyuminNinki[TZyumin][c % 4][c / 4] + NinkiHenka[c % 4][c / 4]), 0, 1, 1);
+                        DrawYen(g, 98 + c / 4 * 68, 128 + 18 * (c % 4) - 10 + TY, -(ZyuminNinki[TZyumin][c % 4][c / 4] + NinkiHenka[c % 4][c / 4]), 0, 1, 1);
                     }
                     else
                     {
-                        DrawYen(g, 98 + c / 4 * 68, 128 + NEWS_FAN3 * (c % 4) - 10 + TY, ZyuminNinki[TZyumin][c % 4][c / 4] + NinkiHenka[c % 4][c / 4], 0, 1, 0);
+                        DrawYen(g, 98 + c / 4 * 68, 128 + 18 * (c % 4) - 10 + TY, ZyuminNinki[TZyumin][c % 4][c / 4] + NinkiHenka[c % 4][c / 4], 0, 1, 0);
                     }
                     g.ClearClip();
                 }
@@ -434,17 +434,17 @@ namespace form
                 }
                 if (TW > 0)
                 {
-                    // The base bar, an overlay from the sheet row at NEWS_FAN3, and a 1 px end cap
+                    // The base bar, an overlay from the sheet row at 18, and a 1 px end cap
                     // at the bar's right edge.
-                    g.DrawImage(imgProcess, 101 + c / 4 * 68, 128 + NEWS_FAN3 * (c % 4) - 8, 0, 10, TW, 8);
-                    g.DrawImage(imgProcess, 101 + c / 4 * 68, 128 + NEWS_FAN3 * (c % 4) - 8, 0, NEWS_FAN3, TW, 8);
-                    g.DrawImage(imgProcess, 101 + c / 4 * 68 + TW, 128 + NEWS_FAN3 * (c % 4) - 8, 0, 10, 1, 8);
+                    g.DrawImage(imgProcess, 101 + c / 4 * 68, 128 + 18 * (c % 4) - 8, 0, 10, TW, 8);
+                    g.DrawImage(imgProcess, 101 + c / 4 * 68, 128 + 18 * (c % 4) - 8, 0, 18, TW, 8);
+                    g.DrawImage(imgProcess, 101 + c / 4 * 68 + TW, 128 + 18 * (c % 4) - 8, 0, 10, 1, 8);
                 }
-                // This is true once FormTime > NEWS_FAN3 + 45. The indicator's height toggles
+                // This is true once FormTime > 63. The indicator's height toggles
                 // between 0 and 3 every 8 ticks.
-                if (TMode == 1 && NEWS_FAN3 - (FormTime - 40) < -5)
+                if (TMode == 1 && 18 - (FormTime - 40) < -5)
                 {
-                    g.DrawImage(imgMain, 212, 206, FALL_TIME, 0, 6, 3 * (FormTime / 8 % 2));
+                    g.DrawImage(imgMain, 212, 206, 60, 0, 6, 3 * (FormTime / 8 % 2));
                 }
             }
         }
@@ -487,7 +487,7 @@ namespace form
             short[][] TTTNinki = JTOOL.MakeArray<short[][]>(5, 2);
             if (TMode == 1)
             {
-                DrawBox(g, NEWS_FAN2, 85, 219, 195);
+                DrawBox(g, 17, 85, 219, 195);
             }
             g.SetColor(60, 100, 200);
             int TY = 0;
@@ -532,8 +532,8 @@ namespace form
                 g.ClearClip();
             }
             g.SetClip(0, 90, 240, 19);
-            g.DrawImage(imgIrai, 80, 90, 160, 30, 20, NEWS_FAN4);
-            g.DrawImage(imgIrai, 148, 90, 180, 30, 20, NEWS_FAN4);
+            g.DrawImage(imgIrai, 80, 90, 160, 30, 20, 19);
+            g.DrawImage(imgIrai, 148, 90, 180, 30, 20, 19);
             g.ClearClip();
             g.SetColor(60, 100, 200);
             g.DrawString(LT("男性"), 109, 96);
@@ -547,8 +547,8 @@ namespace form
             for (c = 0; c < 8; c++)
             {
                 int TSum2 = 0;
-                // Shifts every column and number right by NEWS_FAN4.
-                int TKakusa = NEWS_FAN4;
+                // Shifts every column and number right by 19.
+                int TKakusa = 19;
                 if (FormUnload == 1 && TMode == 1)
                 {
                     TSum2 = GoodsNinki[TGoods][c % 4][c / 4] + NinkiHenka[c % 4][c / 4];
@@ -557,20 +557,20 @@ namespace form
                 {
                     TSum2 = GoodsNinki[TGoods][c % 4][c / 4];
                 }
-                DrawProcess(g, 65 + c / 4 * 68 + TKakusa, 120 + NEWS_FAN3 * (c % 4), 50, TSum2, 100, 6);
+                DrawProcess(g, 65 + c / 4 * 68 + TKakusa, 120 + 18 * (c % 4), 50, TSum2, 100, 6);
                 if (FormTime <= 40 && TMode == 1)
                 {
                     if (NinkiHenka[c % 4][c / 4] != 0)
                     {
-                        if ((FormTime >= 6 && FormTime <= NEWS_100MAN) || (FormTime >= 21 && FormTime <= 40))
+                        if ((FormTime >= 6 && FormTime <= 14) || (FormTime >= 21 && FormTime <= 40))
                         {
                             if (NinkiHenka[c % 4][c / 4] > 0)
                             {
-                                DrawYen(g, 98 + c / 4 * 68 + TKakusa, 128 + NEWS_FAN3 * (c % 4) - 10, NinkiHenka[c % 4][c / 4], 2, 1, 2);
+                                DrawYen(g, 98 + c / 4 * 68 + TKakusa, 128 + 18 * (c % 4) - 10, NinkiHenka[c % 4][c / 4], 2, 1, 2);
                             }
                             else if (NinkiHenka[c % 4][c / 4] < 0)
                             {
-                                DrawYen(g, 98 + c / 4 * 68 + TKakusa, 128 + NEWS_FAN3 * (c % 4) - 10, NinkiHenka[c % 4][c / 4], 2, 1, 1);
+                                DrawYen(g, 98 + c / 4 * 68 + TKakusa, 128 + 18 * (c % 4) - 10, NinkiHenka[c % 4][c / 4], 2, 1, 1);
                             }
                         }
                     }
@@ -578,7 +578,7 @@ namespace form
                 else
                 {
                     int TY2 = 0;
-                    g.SetClip(0, 128 + NEWS_FAN3 * (c % 4) - 10, 240, 12);
+                    g.SetClip(0, 128 + 18 * (c % 4) - 10, 240, 12);
                     if (NinkiHenka[c % 4][c / 4] > 0)
                     {
                         TY2 = 18 - (FormTime - 40);
@@ -586,7 +586,7 @@ namespace form
                         {
                             TY2 = 0;
                         }
-                        DrawYen(g, 98 + c / 4 * 68 + TKakusa, 128 + NEWS_FAN3 * (c % 4) - 10 + TY2, GoodsNinki[TGoods][c % 4][c / 4] + NinkiHenka[c % 4][c / 4], 0, 1, 2);
+                        DrawYen(g, 98 + c / 4 * 68 + TKakusa, 128 + 18 * (c % 4) - 10 + TY2, GoodsNinki[TGoods][c % 4][c / 4] + NinkiHenka[c % 4][c / 4], 0, 1, 2);
                     }
                     else if (NinkiHenka[c % 4][c / 4] < 0)
                     {
@@ -595,17 +595,17 @@ namespace form
                         {
                             TY2 = 0;
                         }
-                        DrawYen(g, 98 + c / 4 * 68 + TKakusa, 128 + NEWS_FAN3 * (c % 4) - 10 + TY2, -(GoodsNinki[TGoods][c % 4][c / 4] + NinkiHenka[c % 4][c / 4]), 0, 1, 1);
+                        DrawYen(g, 98 + c / 4 * 68 + TKakusa, 128 + 18 * (c % 4) - 10 + TY2, -(GoodsNinki[TGoods][c % 4][c / 4] + NinkiHenka[c % 4][c / 4]), 0, 1, 1);
                     }
                     else
                     {
-                        DrawYen(g, 98 + c / 4 * 68 + TKakusa, 128 + NEWS_FAN3 * (c % 4) - 10 + TY2, GoodsNinki[TGoods][c % 4][c / 4] + NinkiHenka[c % 4][c / 4], 0, 1, 0);
+                        DrawYen(g, 98 + c / 4 * 68 + TKakusa, 128 + 18 * (c % 4) - 10 + TY2, GoodsNinki[TGoods][c % 4][c / 4] + NinkiHenka[c % 4][c / 4], 0, 1, 0);
                     }
                     g.ClearClip();
                 }
-                if (TMode == 1 && NEWS_FAN3 - (FormTime - 40) < -5)
+                if (TMode == 1 && 18 - (FormTime - 40) < -5)
                 {
-                    g.DrawImage(imgMain, 212, 206, FALL_TIME, 0, 6, 3 * (FormTime / 8 % 2));
+                    g.DrawImage(imgMain, 212, 206, 60, 0, 6, 3 * (FormTime / 8 % 2));
                 }
             }
         }
@@ -748,9 +748,9 @@ namespace form
                 HumanDexY[i] = LiveHumanDexY(HumanDexSpot[i]) * 10;
                 HumanDexPX[i] = HumanDexX[i];
                 HumanDexPY[i] = HumanDexY[i];
-                // Spots 0–6 give 0, 7–13 give 6, and so on, while the spot is below NEWS_100MAN.
-                HumanDexAnime[i] = HumanDexSpot[i] % NEWS_100MAN / 7 * 6;
-                HumanDexGraph[i] = NEWS_SIGNNAGE;
+                // Spots 0–6 give 0, 7–13 give 6, and so on, while the spot is below 14.
+                HumanDexAnime[i] = HumanDexSpot[i] % 14 / 7 * 6;
+                HumanDexGraph[i] = 21;
             }
             // SoundBGM is set before SoundPlay reads it, and MainMode switches last, after all
             // state is ready.

@@ -11,9 +11,9 @@ namespace form {
 			int tlong=0,tkihon=0,j=0,o=0;
 			j=0;
 			for(c=0;c<8;++c){
-				j+=ZyuminNinki[ZyuminIndex][c%4][c/4] / NEWS_100MAN;
+				j+=ZyuminNinki[ZyuminIndex][c%4][c/4] / 14;
 			}
-			if(LiveIndex==NEWS_RANC5){
+			if(LiveIndex==12){
 				j-=40;
 			}
 			tkihon+=j;
@@ -23,7 +23,7 @@ namespace form {
 				tkihon=180;
 			}
 			o=0;
-			if(LiveIndex == NEWS_RANC5){
+			if(LiveIndex == 12){
 				o+=ZyuminCDMax[ZyuminIndex];
 			}else if(ZyuminCDMax[ZyuminIndex]<=5){
 				o+=ZyuminCDMax[ZyuminIndex]*3;
@@ -32,11 +32,11 @@ namespace form {
 			LogD(LT("ﾊーﾊｭシタ塔ンドゥショメショ]ウウと", o));
 
 			o=0;
-			o+=CallZyuminParaNow(ZyuminIndex,0)/NEWS_SIGNNAGE;
-			o+=CallZyuminParaNow(ZyuminIndex,1)/NEWS_SIGNKAI;
-			o+=CallZyuminParaNow(ZyuminIndex,2)/NEWS_FAN2;
-			o+=CallZyuminParaNow(ZyuminIndex,3)/NEWS_500MAN;
-			if(LiveIndex==NEWS_RANC5){
+			o+=CallZyuminParaNow(ZyuminIndex,0)/21;
+			o+=CallZyuminParaNow(ZyuminIndex,1)/22;
+			o+=CallZyuminParaNow(ZyuminIndex,2)/17;
+			o+=CallZyuminParaNow(ZyuminIndex,3)/15;
+			if(LiveIndex==12){
 				o=o;
 			}
 			tkihon+=o;
@@ -51,8 +51,8 @@ namespace form {
 			if(ZyuminToroRecord[ZyuminIndex][RecordPointIndex[10]]>0){
 				o+=10;
 			}
-			if(LiveIndex==NEWS_RANC5){
-				o-=NEWS_SERVICE;
+			if(LiveIndex==12){
+				o-=20;
 			}
 			tkihon+=o;
 			LogD(LT("ゲノｴｻロザｸ塔ストバンマウ", o));
@@ -64,10 +64,10 @@ namespace form {
 				tkihon=tkihon*80/100;
 			}
 			if(LiveDokyo[LiveIndex]>LiveDokyoMax){
-				tkihon=tkihon*FALL_TIME/100;
+				tkihon=tkihon*60/100;
 			}
-				if(tkihon<NEWS_SERVICE){
-				tkihon=NEWS_SERVICE;
+				if(tkihon<20){
+				tkihon=20;
 			}
 			if(tkihon<80){
 				tlong=tkihon;
@@ -80,7 +80,7 @@ namespace form {
 			}else if(tkihon<240){
 				tlong=170+(tkihon-200)*30/40;
 			}else{
-				tlong=200+(tkihon-240)*40/FALL_TIME;
+				tlong=200+(tkihon-240)*40/60;
 			}
 			if(tlong>300){
 				tlong=300;
@@ -109,9 +109,9 @@ namespace form {
 				LiveManzoku-=10;
 			}
 			if(LiveIndex>=10){
-				LiveManzoku-=NEWS_SERVICE;
+				LiveManzoku-=20;
 			}
-			if(LiveIndex>=NEWS_RANC5){
+			if(LiveIndex>=12){
 				LiveManzoku-=10;
 			}
 			if(LiveManzoku<=0){
@@ -120,13 +120,13 @@ namespace form {
 			
 
 			LiveTimeMax=480;
-			LiveOpenTime=NEWS_SERVICE;
+			LiveOpenTime=20;
 			LiveCloseTime=0;
 
 			LiveTicketSales=0;
 			LiveGoodsSales=0;
 
-			LiveInHumanMax=LiveSyuyoMax[LiveIndex]*NEWS_500MAN/100;
+			LiveInHumanMax=LiveSyuyoMax[LiveIndex]*15/100;
 			if(LiveSyuyoMax[LiveIndex]>=50000){
 				LiveHumanMaxY=6;
 			}else if(LiveSyuyoMax[LiveIndex]>=10000){
@@ -167,7 +167,7 @@ namespace form {
 			LiveHumanX[LiveHumanMax]=112;
 			LiveHumanY[LiveHumanMax]=63;
 			if(ZyuminService[ArtistIndex][4]==0&&LiveHumanMax==0){
-				LiveHumanY[LiveHumanMax]=NEWS_50MAN;
+				LiveHumanY[LiveHumanMax]=13;
 				LiveHumanX[LiveHumanMax]=-30;
 				heliFlag=1;
 				PosY=-20;
@@ -181,7 +181,7 @@ namespace form {
 
 			HumanGoodsBuyCount=0;
 
-			int hx=LIVE_MANZOKU_2;
+			int hx=36;
 			int hw=38;
 			if(UnitFlag==1){
 				for(s=0;s<UnitZyumin[ArtistIndex].Length;s++){
@@ -263,7 +263,7 @@ namespace form {
 					}else{
 						for(c=0;c<HumanDexTime.Length;c++){
 							if(SpotHanbetsu[c]==0){
-								for(d=0;d<(LiveHumanMaxY-c/NEWS_100MAN)*6;d++){
+								for(d=0;d<(LiveHumanMaxY-c/14)*6;d++){
 									TList[TListMax++]=c;
 								}
 							}
@@ -280,10 +280,10 @@ namespace form {
 			}
 
 			for(s=0;s<HumanDexX.Length;s++){
-				if(HumanDexSpot[s]%NEWS_100MAN/7==0){
-					HumanDexX[s]=(LiveHumanDexX(HumanDexSpot[s])-1-Rndm(NEWS_SERVICE))*10;
+				if(HumanDexSpot[s]%14/7==0){
+					HumanDexX[s]=(LiveHumanDexX(HumanDexSpot[s])-1-Rndm(20))*10;
 				}else{
-					HumanDexX[s]=(LiveHumanDexX(HumanDexSpot[s])+1+Rndm(NEWS_SERVICE))*10;
+					HumanDexX[s]=(LiveHumanDexX(HumanDexSpot[s])+1+Rndm(20))*10;
 				}
 				HumanDexY[s]=(220+Rndm(10)+30)*10;
 				k=1+Rndm(50);
@@ -291,11 +291,11 @@ namespace form {
 					HumanDexType[s]=HumanDexTypeProg();
 					HumanDexGraph[s]=HumanDexTypeCheck(HumanDexType[s]);
 					if(s==55){
-						HumanDexGraph[s]=NEWS_SERVICE;
+						HumanDexGraph[s]=20;
 						HumanDexType[s]=1;
 					}
-					if(LivePoint[LiveIndex]==NEWS_RANC5){
-						HumanDexGraph[s]=NEWS_SERVICE;
+					if(LivePoint[LiveIndex]==12){
+						HumanDexGraph[s]=20;
 						HumanDexType[s]=1;
 					}
 				}
@@ -306,8 +306,8 @@ namespace form {
 				HumanDexStallY[s]=3000;
 				HumanDexStallType[s]=HumanDexTypeProg();
 				HumanDexStallGraph[s]=HumanDexTypeCheck(HumanDexStallType[s]);
-				if(LivePoint[LiveIndex]==NEWS_RANC5){
-					HumanDexStallGraph[s]=NEWS_SERVICE;
+				if(LivePoint[LiveIndex]==12){
+					HumanDexStallGraph[s]=20;
 					HumanDexStallType[s]=1;
 				}
 			}
@@ -322,8 +322,8 @@ namespace form {
 				HumanGoodsStallPY[s]=2600+(s/4)*100;
 				HumanGoodsStallType[s]=HumanDexTypeProg();
 				HumanGoodsStallGraph[s]=HumanDexTypeCheck(HumanGoodsStallType[s]);
-				if(LivePoint[LiveIndex]==NEWS_RANC5){
-					HumanGoodsStallGraph[s]=NEWS_SERVICE;
+				if(LivePoint[LiveIndex]==12){
+					HumanGoodsStallGraph[s]=20;
 					HumanGoodsStallType[s]=1;
 				}
 			}
@@ -345,11 +345,11 @@ namespace form {
 
 			HumanZenkaiLive[HumanIndex]=TimeDay;
 			if(ZyuminService[ArtistIndex][5]==0){
-				HumanKiryokuNow[HumanIndex]=HumanKiryokuMax[HumanIndex]*NEWS_SERVICE/100+50;
+				HumanKiryokuNow[HumanIndex]=HumanKiryokuMax[HumanIndex]*20/100+50;
 			}else if(ZyuminService[ArtistIndex][0]==0&&serviceType==3){
-				HumanKiryokuNow[HumanIndex]=HumanKiryokuMax[HumanIndex]*NEWS_SERVICE/100+serviceVal*10;
+				HumanKiryokuNow[HumanIndex]=HumanKiryokuMax[HumanIndex]*20/100+serviceVal*10;
 			}else{
-				HumanKiryokuNow[HumanIndex]=HumanKiryokuMax[HumanIndex]*NEWS_SERVICE/100;
+				HumanKiryokuNow[HumanIndex]=HumanKiryokuMax[HumanIndex]*20/100;
 			}
 
 			SoundBGM=4;
@@ -414,7 +414,7 @@ namespace form {
 				}
 			}
 			
-			ModeForm = NEWS_TROPHY5;
+			ModeForm = 27;
 		}
 		
 		public static void StartNewCD() {
@@ -514,37 +514,37 @@ namespace form {
 			
 			tCDPara=0;
 			i=0;
-			if(HumanNewCDPara[HumanIndex][i]<NEWS_SERVICE){
+			if(HumanNewCDPara[HumanIndex][i]<20){
 				tCDPara+=HumanNewCDPara[HumanIndex][i];
 			}else if(HumanNewCDPara[HumanIndex][i]<40){
-				tCDPara+=NEWS_SERVICE + (HumanNewCDPara[HumanIndex][i]-NEWS_SERVICE)*2;
+				tCDPara+=20 + (HumanNewCDPara[HumanIndex][i]-20)*2;
 			}else{
 				tCDPara+=80 + (HumanNewCDPara[HumanIndex][i]-40)*3;
 			}
 
 			i=1;
-			if(HumanNewCDPara[HumanIndex][i]<NEWS_SERVICE){
+			if(HumanNewCDPara[HumanIndex][i]<20){
 				tCDPara+=HumanNewCDPara[HumanIndex][i];
 			}else if(HumanNewCDPara[HumanIndex][i]<40){
-				tCDPara+=NEWS_SERVICE + (HumanNewCDPara[HumanIndex][i]-NEWS_SERVICE)*2;
+				tCDPara+=20 + (HumanNewCDPara[HumanIndex][i]-20)*2;
 			}else{
 				tCDPara+=80 + (HumanNewCDPara[HumanIndex][i]-40)*3;
 			}
 
 			i=2;
-			if(HumanNewCDPara[HumanIndex][i]<NEWS_SERVICE){
+			if(HumanNewCDPara[HumanIndex][i]<20){
 				tCDPara+=HumanNewCDPara[HumanIndex][i];
 			}else if(HumanNewCDPara[HumanIndex][i]<40){
-				tCDPara+=NEWS_SERVICE + (HumanNewCDPara[HumanIndex][i]-NEWS_SERVICE)*2;
+				tCDPara+=20 + (HumanNewCDPara[HumanIndex][i]-20)*2;
 			}else{
 				tCDPara+=80 + (HumanNewCDPara[HumanIndex][i]-40)*3;
 			}
 
 			i=3;
-			if(HumanNewCDPara[HumanIndex][i]<NEWS_SERVICE){
+			if(HumanNewCDPara[HumanIndex][i]<20){
 				tCDPara+=HumanNewCDPara[HumanIndex][i];
 			}else if(HumanNewCDPara[HumanIndex][i]<40){
-				tCDPara+=NEWS_SERVICE + (HumanNewCDPara[HumanIndex][i]-NEWS_SERVICE)*2;
+				tCDPara+=20 + (HumanNewCDPara[HumanIndex][i]-20)*2;
 			}else{
 				tCDPara+=80 + (HumanNewCDPara[HumanIndex][i]-40)*3;
 			}
@@ -561,7 +561,7 @@ namespace form {
 			if(j<400){
 				tNowPara=j/10;
 			}else{
-				tNowPara=100+(j-400)/NEWS_SERVICE;
+				tNowPara=100+(j-400)/20;
 			}
 			LogD("TNowPara="+tNowPara);
 			tkihon+=tNowPara;
@@ -597,7 +597,7 @@ namespace form {
 				tToroPara+=10;
 			}
 			if(ZyuminToroRecord[ZyuminIndex][RecordPointIndex[10]]>0){
-				tToroPara+=NEWS_SERVICE;
+				tToroPara+=20;
 			}
 			LogD("TToroPara="+tToroPara);
 			tkihon+=tToroPara;
@@ -613,7 +613,7 @@ namespace form {
 			if(tumari<=40){
 				i=tumari/10;
 			}else if(tumari<=80){
-				i=4+(tumari-40)/NEWS_SERVICE;
+				i=4+(tumari-40)/20;
 			}else{
 				i=10;
 			}
@@ -704,12 +704,12 @@ namespace form {
 			
 			LogD(LT("", tRecordTotal));
 			
-			if(AudiPointMax>=NEWS_FAN1){
-				AudiPointMax=NEWS_50MAN;
-			}else if(AudiPointMax>=NEWS_100MAN){
-				AudiPointMax=NEWS_RANC5;
-			}else if(AudiPointMax>=NEWS_RANC5){
-				AudiPointMax=NEWS_RANC3;
+			if(AudiPointMax>=16){
+				AudiPointMax=13;
+			}else if(AudiPointMax>=14){
+				AudiPointMax=12;
+			}else if(AudiPointMax>=12){
+				AudiPointMax=11;
 			}
 			
 			if(AudiPointMax<4){
@@ -717,7 +717,7 @@ namespace form {
 			}
 			
 			RecordToroHituyo=0;
-			if(AudiPointMax>=NEWS_RANC3){
+			if(AudiPointMax>=11){
 				if(RecordPoint[RecordIndex]==5&&tRecordTotal<=0){
 					AudiPointMax=10;
 					RecordToroHituyo=1;
@@ -744,7 +744,7 @@ namespace form {
 			FormX=0;
 			EventGChange(2,6);
 			Calcu(-RecordHiyou[RecordIndex],6);
-			AddKaiwa(LT("緊張しますが日頃のレッスンを思い出して頑張って参ります!!"),0,1,NEWS_100MAN,4,ZyuminName[ZyuminIndex],ZyuminGraph[ZyuminIndex]);
+			AddKaiwa(LT("緊張しますが日頃のレッスンを思い出して頑張って参ります!!"),0,1,14,4,ZyuminName[ZyuminIndex],ZyuminGraph[ZyuminIndex]);
 			KaiwaNextAction=5;
 		}
 		
@@ -819,8 +819,8 @@ namespace form {
 						tGoal==6||
 						tGoal==7||
 						tGoal==8||
-						tGoal==NEWS_RANC3||
-						tGoal==NEWS_RANC5||
+						tGoal==11||
+						tGoal==12||
 						tGoal==101
 					)){
 						HumanNowPoint[t]=66;

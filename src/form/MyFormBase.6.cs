@@ -22,18 +22,18 @@ namespace form
 //歌う
 				if(TTime < 40){
 					if(TTime/10%2==0){
-						n[2]=NEWS_SIGNKAI;
+						n[2]=22;
 					}else{
-						n[2]=NEWS_ENCORE;
+						n[2]=23;
 					}
 				}else if(TTime <= 44){
 					n[2]=28;
 				}else if(TTime <= 52){
-					n[2]=NEWS_ENCORE;
-				}else if(TTime <= FALL_TIME){
-					n[2]=NEWS_KUTIPAKU;
+					n[2]=23;
+				}else if(TTime <= 60){
+					n[2]=24;
 				}else if(TTime <= 64){
-					n[2]=NEWS_TROPHY5;
+					n[2]=27;
 				}else if(TTime <= 71){
 					n[2]=6;
 				}else if(TTime <= 74){
@@ -47,7 +47,7 @@ namespace form
 				if(TTime < 40){
 					n[0]=TTime/2;
 				}else if(TTime < 80){
-					n[0]=NEWS_SERVICE-(TTime-40)/2;
+					n[0]=20-(TTime-40)/2;
 				}
 //ライブ終了
 				if(TTime >= 80){
@@ -57,13 +57,13 @@ namespace form
 			if(TMode==2){
 //との交流
 				if(TTime/10%4==0){
-					n[2]=NEWS_SIGNKAI;
+					n[2]=22;
 				}else if(TTime/10%4==1){
-					n[2]=NEWS_ENCORE;
+					n[2]=23;
 				}else if(TTime/10%4==2){
-					n[2]=NEWS_RANC5;
+					n[2]=12;
 				}else if(TTime/10%4==3){
-					n[2]=NEWS_50MAN;
+					n[2]=13;
 				}
 				if(TTime >= 40){
 					n[4]=1;
@@ -74,33 +74,33 @@ namespace form
 				if(TTime/10%4==0){
 					n[2]=28;
 				}else if(TTime/10%4==1){
-					n[2]=NEWS_TROPHY5;
+					n[2]=27;
 				}
-				if(TTime >= NEWS_SERVICE){
+				if(TTime >= 20){
 					n[4]=1;
 				}
 			}
 			if(TMode==4){
 //セッション
 				if(TTime/4%4==0){
-					n[2]=NEWS_500MAN;
+					n[2]=15;
 				}else if(TTime/4%4==1){
 					n[2]=3;
 				}else if(TTime/4%4==2){
-					n[2]=NEWS_SERVICE;
+					n[2]=20;
 				}else if(TTime/4%4==3){
 					n[2]=3;
 				}
-				if(TTime >= NEWS_FAN1){
+				if(TTime >= 16){
 					n[4]=1;
 				}
 			}
 			if(TMode==5){
 //チューニング
-				if(TTime/NEWS_SERVICE%2==0){
+				if(TTime/20%2==0){
 					n[2]=3;
-				}else if(TTime/NEWS_SERVICE%2==1){
-					n[2]=NEWS_SIGNNAGE;
+				}else if(TTime/20%2==1){
+					n[2]=21;
 				}
 				if(TTime >= 40){
 					n[4]=1;
@@ -110,7 +110,7 @@ namespace form
 //ノリノリ
 				int[] NoriNori = new int[]{ 1,2,2,3,4,5,6,7,8,8,9,9,9,8,8,7,6,5,4,3,2,2,1,1 };
 				n[3]=NoriNori[TTime % NoriNori.Length];
-				n[2]=NEWS_KUTIPAKU;
+				n[2]=24;
 				if(TTime == 95){
 					n[3]=2;
 				}
@@ -130,14 +130,14 @@ namespace form
 				}else if(TTime/4 == 2){
 					n[2]=0;
 				}else if(TTime/4 >= 3 && TTime/4<8){
-					n[2]=NEWS_FAN4;
+					n[2]=19;
 				}else if(TTime/4 == 8){
 					n[2]=6;
 				}else if(TTime/4 == 9){
 					n[2]=9;
 				}else if(TTime/4 == 10){
 					n[2]=0;
-				}else if(TTime/4>= NEWS_RANC3 && TTime/4<NEWS_FAN1){
+				}else if(TTime/4>= 11 && TTime/4<16){
 					n[2]=29;
 				}
 				if(TTime >= 64){
@@ -155,7 +155,7 @@ namespace form
 			HumanZenkaiFireDay[THumanIndex]=TimeDay;
 			if(HelpTalk[2]==0){
 				HelpTalk[2]=1;
-				AddEvent(NEWS_100MAN,2,THumanIndex);
+				AddEvent(14,2,THumanIndex);
 			}
 		}
 		public static void CallHumanFireOff(int THumanIndex){
@@ -187,11 +187,11 @@ namespace form
 					ti=-ti;
 				}
 				if(tt >= ti){
-					t=t*NEWS_500MAN/tt; 
-					i=i*NEWS_500MAN/tt;
+					t=t*15/tt; 
+					i=i*15/tt;
 				}else{
-					t=t*NEWS_500MAN/ti; 
-					i=i*NEWS_500MAN/ti;
+					t=t*15/ti; 
+					i=i*15/ti;
 				}
 				if(t>=0 && i>=0){
 					t=atantbl[i][t]*360/4096; 
@@ -240,7 +240,7 @@ namespace form
 			if(HumanEnabled[THuman] > 0){
 				if(HelpTalk[7]==0){
 					HelpTalk[7]=1;
-					AddEvent(NEWS_100MAN,7,HumanZyumin[THuman]);
+					AddEvent(14,7,HumanZyumin[THuman]);
 				}
 				AddMessage(LT("<0>さんが引退", ZyuminName[HumanZyumin[THuman]]),(int)(ZyuminGraph[HumanZyumin[THuman]]));
 				ZyuminEnabled[(int)(HumanZyumin[THuman])]=5;
@@ -281,8 +281,8 @@ namespace form
 				}
 			}
 			if(ObjecIndex>=0 && HumanIndex>=0){
-				if(HelpTalk[NEWS_100MAN]==1){
-					HelpTalk[NEWS_100MAN]=0;
+				if(HelpTalk[14]==1){
+					HelpTalk[14]=0;
 				}
 				HumanEnabled[HumanIndex]=1;
 				ZyuminEnabled[TZyumin]=3;
@@ -364,7 +364,7 @@ namespace form
 				HumanPX[HumanIndex]=HumanX[HumanIndex];
 				HumanPY[HumanIndex]=HumanY[HumanIndex];
 				ObjecX[ObjecIndex]=(int)(-30);
-				ObjecWX[ObjecIndex]=(int)(NEWS_SERVICE);
+				ObjecWX[ObjecIndex]=(int)(20);
 			
 				ObjecWY[ObjecIndex]=(int)30;
 				for(int i=0; i<HumanAverageX[HumanIndex].Length; i++){
@@ -463,7 +463,7 @@ namespace form
 
 		
 		public static  void AddKaiwa(string TK,int TModori){
-			AddKaiwa(TK,TModori,1,NEWS_100MAN,4,"-2",-2);
+			AddKaiwa(TK,TModori,1,14,4,"-2",-2);
 		}
 		public static  void AddKaiwa(string TK,int TModori,int TWindow,int TWidth,int THeight){
 			AddKaiwa(TK,TModori,TWindow,TWidth,THeight,"",-1);
@@ -510,8 +510,8 @@ namespace form
 							}
 						}
 						j=i+1;
-					}else if(TF.StringWidth(StringEx.SubstringJ(TK,j,i)) >= TWidth*NEWS_RANC5){
-						if(TF.StringWidth(StringEx.SubstringJ(TK,j,i)) > TWidth*NEWS_RANC5){
+					}else if(TF.StringWidth(StringEx.SubstringJ(TK,j,i)) >= TWidth*12){
+						if(TF.StringWidth(StringEx.SubstringJ(TK,j,i)) > TWidth*12){
 							KaiwaLine[KaiwaMax++]=StringEx.SubstringJ(TK,j,i-1);
 							j=i-1;
 						}else{
@@ -523,7 +523,7 @@ namespace form
 				
 			}else{
 				int o=TF.GetSize();
-				TF.SetSize(NEWS_RANC5,true);
+				TF.SetSize(12,true);
 				TK=TK.Replace(" " ,"\t");
 				string[] TS=StringUtil.Split(TK,"\t");
 				Vector<string> TV=new Vector<string>();
@@ -590,12 +590,12 @@ namespace form
 			KaiwaPage=0;
 			KaiwaMoforiForm=TModori;
 			if(TWindow==1){
-				ModeForm=NEWS_100MAN;
+				ModeForm=14;
 			}
 		}
 		
 		public static void AddKaiwa(Graphics g, string TK,int TModori){
-			AddKaiwa(g,TK,TModori,1,NEWS_100MAN,4,"-2",-2);
+			AddKaiwa(g,TK,TModori,1,14,4,"-2",-2);
 		}
 		public static  void AddKaiwa(kairo.unity.ui.Graphics g,string TK,int TModori,int TWindow,int TWidth,int THeight){
 			AddKaiwa(g,TK,TModori,TWindow,TWidth,THeight,"",-1);
@@ -643,8 +643,8 @@ namespace form
 							}
 						}
 						j=i+1;
-					}else if(TF.StringWidth(StringEx.SubstringJ(TK,j,i)) >= TWidth*NEWS_RANC5){
-						if(TF.StringWidth(StringEx.SubstringJ(TK,j,i)) > TWidth*NEWS_RANC5){
+					}else if(TF.StringWidth(StringEx.SubstringJ(TK,j,i)) >= TWidth*12){
+						if(TF.StringWidth(StringEx.SubstringJ(TK,j,i)) > TWidth*12){
 							KaiwaLine[KaiwaMax++]=StringEx.SubstringJ(TK,j,i-1);
 							j=i-1;
 						}else{
@@ -656,7 +656,7 @@ namespace form
 				
 			}else{
 				int o=TF.GetSize();
-				TF.SetSize(NEWS_RANC5,true);
+				TF.SetSize(12,true);
 				TK=TK.Replace(" " ,"\t");
 				string[] TS=StringUtil.Split(TK,"\t");
 				Vector<string> TV=new Vector<string>();
@@ -723,7 +723,7 @@ namespace form
 			KaiwaPage=0;
 			KaiwaMoforiForm=TModori;
 			if(TWindow==1){
-				ModeForm=NEWS_100MAN;
+				ModeForm=14;
 			}
 		}
 		
@@ -761,7 +761,7 @@ namespace form
 				}
 			}
 			TK+=LT("成長できました。ぜひ作詞作曲でご指名下さい。");
-			AddKaiwa(TK,ModeForm,1,NEWS_100MAN,4,ZyuminName[ZyuminIndex],(int)(ZyuminGraph[ZyuminIndex]));
+			AddKaiwa(TK,ModeForm,1,14,4,ZyuminName[ZyuminIndex],(int)(ZyuminGraph[ZyuminIndex]));
 		}
 	}
 }

@@ -53,7 +53,7 @@ namespace form {
                     str = str + LT("/ライブでは自慢のダンスで|最後まで踊りきれるように頑張ります。");
                     break;
             }
-            AddKaiwa(str, ModeForm, 1, NEWS_100MAN, 4, ZyuminName[ZyuminIndex], (int) ZyuminGraph[ZyuminIndex]);
+            AddKaiwa(str, ModeForm, 1, 14, 4, ZyuminName[ZyuminIndex], (int) ZyuminGraph[ZyuminIndex]);
         }
 
         public static int CallGoodsKaihatu(int TIndex) {
@@ -135,11 +135,11 @@ namespace form {
         }
 
         public static int LiveHumanDexX(int TSpot) {
-            return 4 + (NEWS_FAN3 * (TSpot % NEWS_100MAN)) - (8 * ((TSpot / NEWS_100MAN) % 2)) + 8;
+            return 4 + (18 * (TSpot % 14)) - (8 * ((TSpot / 14) % 2)) + 8;
         }
 
         public static int LiveHumanDexY(int TSpot) {
-            return 122 + (NEWS_500MAN * (TSpot / NEWS_100MAN)) + 32;
+            return 122 + (15 * (TSpot / 14)) + 32;
         }
 
         public string CallDexRecordName(int TZyuminIndex) {
@@ -186,8 +186,8 @@ namespace form {
                 AddTarget(8, 4800, 950);
                 AddTarget(9, 4550, 1350);
                 AddTarget(10, 4400, 600);
-                AddTarget(NEWS_RANC3, 5000, 1500);
-                AddTarget(NEWS_RANC5, 3100, 2150);
+                AddTarget(11, 5000, 1500);
+                AddTarget(12, 3100, 2150);
             } else if (KaishaOffice == 1) {
                 AddTarget(0, 4200, 650);
                 AddTarget(1, 4800, 700);
@@ -200,8 +200,8 @@ namespace form {
                 AddTarget(8, 4200, 1000);
                 AddTarget(9, 4800, 1450);
                 AddTarget(10, 4800, 2700);
-                AddTarget(NEWS_RANC3, 4950, 1950);
-                AddTarget(NEWS_RANC5, 2850, 1150);
+                AddTarget(11, 4950, 1950);
+                AddTarget(12, 2850, 1150);
             } else if (KaishaOffice == 2) {
                 AddTarget(0, 3650, 2100);
                 AddTarget(1, 5450, 1250);
@@ -214,8 +214,8 @@ namespace form {
                 AddTarget(8, 3650, 1250);
                 AddTarget(9, 4400, 1250);
                 AddTarget(10, 4850, 3400);
-                AddTarget(NEWS_RANC3, 4500, 2450);
-                AddTarget(NEWS_RANC5, 4550, 300);
+                AddTarget(11, 4500, 2450);
+                AddTarget(12, 4550, 300);
             }
             SoundPlay(0, -1);
         }
@@ -260,7 +260,7 @@ namespace form {
                 }
             }
             for (i = 0; i < (4 * 2); i++) {
-                if (NinkiHenka[i % 4][i / 4] >= NEWS_RANC5) {
+                if (NinkiHenka[i % 4][i / 4] >= 12) {
                     NinkiHenka[i % 4][i / 4] += Rndm(4);
                     if (Rndm(6) == 0) {
                         NinkiHenka[i % 4][i / 4] += Rndm(5);
@@ -297,7 +297,7 @@ namespace form {
                     apdat_.PlayBgm(SoundBGM);
                 }
                 if (TIndex == 1) {
-                    if (TSound == 0 || TSound == 3 || TSound == 4 || TSound == 5 || TSound == 6 || TSound == 7 || TSound == 8 || TSound == 9 || TSound == NEWS_RANC3) {
+                    if (TSound == 0 || TSound == 3 || TSound == 4 || TSound == 5 || TSound == 6 || TSound == 7 || TSound == 8 || TSound == 9 || TSound == 11) {
                         LogD("TSound" + TSound);
                         apdat_.PlaySe(9 + TSound);
                     } else {
@@ -449,7 +449,7 @@ namespace form {
         }
 
         internal void DrawStringShadow(Graphics g, string str, int x, int y) {
-            DrawStringShadow(g, str, x, y, NEWS_FAN2);
+            DrawStringShadow(g, str, x, y, 17);
         }
 
         internal void DrawStringShadow(Graphics g, string str, int x, int y, int anchor) {
@@ -524,7 +524,7 @@ namespace form {
         }
 
         public static string YEN(string text, long value, bool comma) {
-            bool usd = AppData.GetInstance().sysSave_.ints[NEWS_50MAN] == 1;
+            bool usd = AppData.GetInstance().sysSave_.ints[13] == 1;
             if (text.Equals(LT("万円")) || text.Equals(LT("万"))) {
                 if (usd) {
                     return "$" + (comma ? Comma(value * 100) : ("" + (value * 100)));
@@ -576,9 +576,9 @@ namespace form {
                 case 589824:
                     return apdat_.sysSave_.ints[3];
                 case 655360:
-                    return apdat_.sysSave_.ints[NEWS_50MAN];
+                    return apdat_.sysSave_.ints[13];
                 case 720896:
-                    return apdat_.sysSave_.ints[NEWS_RANC5];
+                    return apdat_.sysSave_.ints[12];
                 case 1048576:
                     return 0;
                 default:
@@ -626,12 +626,12 @@ namespace form {
                     }
                     break;
                 case 655360:
-                    apdat_.sysSave_.ints[NEWS_50MAN] = value;
+                    apdat_.sysSave_.ints[13] = value;
                     formMan_.DrawAllForms();
                     break;
                 case 720896:
                     if (!kairo.common.cfg.Config.TRIAL_VERSION) {
-                        apdat_.sysSave_.ints[NEWS_RANC5] = value;
+                        apdat_.sysSave_.ints[12] = value;
                         if (value == -1) {
                             app_.SetOrientation(-1);
                         } else {
@@ -679,10 +679,10 @@ namespace form {
             DrawWindow(g, width + 2, height, 0, title);
             if (apdat_.IsTopForm(this)) {
                 if (BitUtil.Check(flag, WNDFLAG_LEFT_ARW)) {
-                    apdat_.resCom_.seb[0].DrawFrame(g, (float) ((120 - (width / 2)) + NEWS_500MAN - ((draw_ % NEWS_SERVICE) / 5)), (float) (8 + ((240 - height) / 2)), apdat_.resCom_.img, 3, -1);
+                    apdat_.resCom_.seb[0].DrawFrame(g, (float) ((120 - (width / 2)) + 15 - ((draw_ % 20) / 5)), (float) (8 + ((240 - height) / 2)), apdat_.resCom_.img, 3, -1);
                 }
                 if (BitUtil.Check(flag, WNDFLAG_RIGHT_ARW)) {
-                    apdat_.resCom_.seb[0].DrawFrame(g, (float) (((120 + (width / 2)) - NEWS_500MAN) + ((draw_ % NEWS_SERVICE) / 5) - 5), (float) (8 + ((240 - height) / 2)), apdat_.resCom_.img, 1, -1);
+                    apdat_.resCom_.seb[0].DrawFrame(g, (float) (((120 + (width / 2)) - 15) + ((draw_ % 20) / 5) - 5), (float) (8 + ((240 - height) / 2)), apdat_.resCom_.img, 1, -1);
                 }
             }
             drawWindow_tmp[WNDRET_TOP] = (120 - (height / 2)) + TITLE_HEIGHT;
@@ -720,7 +720,7 @@ namespace form {
         }
 
         public static int GetBoxHeaderY(int boxTop) {
-            return boxTop - NEWS_FAN1;
+            return boxTop - 16;
         }
 
         public static int GetBoxFooterY(int boxBottom) {
@@ -773,7 +773,7 @@ namespace form {
                     if (Rndm(2) == 0) {
                         ret = 3;
                     } else {
-                        ret = NEWS_RANC5;
+                        ret = 12;
                     }
                     break;
                 case 1:
@@ -806,18 +806,18 @@ namespace form {
                     }
                     break;
                 case 3:
-                    ret = NEWS_RANC3;
+                    ret = 11;
                     break;
                 case 4:
                     switch (Rndm(3)) {
                         case 0:
-                            ret = NEWS_50MAN;
+                            ret = 13;
                             break;
                         case 1:
-                            ret = NEWS_500MAN;
+                            ret = 15;
                             break;
                         case 2:
-                            ret = NEWS_FAN4;
+                            ret = 19;
                             break;
                     }
                     break;
@@ -830,10 +830,10 @@ namespace form {
                             ret = 4;
                             break;
                         case 2:
-                            ret = NEWS_FAN1;
+                            ret = 16;
                             break;
                         case 3:
-                            ret = NEWS_FAN3;
+                            ret = 18;
                             break;
                     }
                     break;
@@ -843,12 +843,12 @@ namespace form {
                             ret = 5;
                             break;
                         case 1:
-                            ret = NEWS_FAN2;
+                            ret = 17;
                             break;
                     }
                     break;
                 case 7:
-                    ret = NEWS_100MAN;
+                    ret = 14;
                     break;
             }
             return ret;

@@ -18,14 +18,6 @@ namespace form
 
 		internal static int KairoServer = 0;
 
-		internal const int NEWS_50MAN = 13;
-
-		internal const int NEWS_FAN1 = 16;
-
-		internal const int NEWS_FAN3 = 18;
-
-		internal const int NEWS_TROPHY5 = 27;
-
 		internal static readonly int DDEvent = 1;
 
 		internal static readonly int DDEventMax = 11;
