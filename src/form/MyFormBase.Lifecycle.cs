@@ -53,7 +53,7 @@ namespace form {
                     str = str + LT("/ライブでは自慢のダンスで|最後まで踊りきれるように頑張ります。");
                     break;
             }
-            AddKaiwa(str, ModeForm, 1, 14, 4, ZyuminName[ZyuminIndex], (int) ZyuminGraph[ZyuminIndex]);
+            AddKaiwa(str, ModeForm, 1, 14, 4, ZyuminName[ZyuminIndex], ZyuminGraph[ZyuminIndex]);
         }
 
         public static int CallGoodsKaihatu(int TIndex) {

@@ -242,8 +242,8 @@ namespace form
 					HelpTalk[7]=1;
 					AddEvent(14,7,HumanZyumin[THuman]);
 				}
-				AddMessage(LT("<0>さんが引退", ZyuminName[HumanZyumin[THuman]]),(int)(ZyuminGraph[HumanZyumin[THuman]]));
-				ZyuminEnabled[(int)(HumanZyumin[THuman])]=5;
+				AddMessage(LT("<0>さんが引退", ZyuminName[HumanZyumin[THuman]]),ZyuminGraph[HumanZyumin[THuman]]);
+				ZyuminEnabled[HumanZyumin[THuman]]=5;
 				for(int i=0; i<ArtistHuman.Length; i++){
 					if(THuman==ArtistHuman[i]){
 						ArtistHuman[i]=-1;
@@ -258,9 +258,9 @@ namespace form
 				HumanNewCDTime[THuman]=0;
 				HumanNewCDNow[THuman]=0;
 				HumanNewCDMax[THuman]=0;
-				ObjecEnabled[(int)(HumanObjec[THuman])]=0;
-				ObjecFukidasiTime[(int)(HumanObjec[THuman])]=0;
-				ObjecFukidasiMode[(int)(HumanObjec[THuman])]=0;
+				ObjecEnabled[HumanObjec[THuman]]=0;
+				ObjecFukidasiTime[HumanObjec[THuman]]=0;
+				ObjecFukidasiMode[HumanObjec[THuman]]=0;
 				ObjecRefresh=1;
 			}
 		}
@@ -295,8 +295,8 @@ namespace form
 				HumanSyurui[HumanIndex]=TSyurui;
 				HumanStop[HumanIndex]=(byte)0;
 				HumanRecord[HumanIndex]=-1;
-				HumanZenkaiLive[HumanIndex]=(int)0;
-				HumanYearUriage[HumanIndex]=(int)0;
+				HumanZenkaiLive[HumanIndex]=0;
+				HumanYearUriage[HumanIndex]=0;
 				HumanDataYoyaku[HumanIndex]=(byte)0;
 				HumanCDMax[HumanIndex]=0;
 				HumanZenkaiFireDay[HumanIndex]=TimeDay;
@@ -338,24 +338,24 @@ namespace form
 				}
 				HumanFire[HumanIndex]=0;
 				HumanKakoNinki[HumanIndex]=0;
-				for(int i=0; i<(int)(4*2); i++){
+				for(int i=0; i<4*2; i++){
 					HumanKakoNinki[HumanIndex]+=ZyuminNinki[TZyumin][i%4][i/4];
 				}
 				HumanHanbai[HumanIndex]=-1;
-				HumanNewCDTime[HumanIndex]=(short)0;
-				HumanNewCDNow[HumanIndex]=(short)0;
+				HumanNewCDTime[HumanIndex]=0;
+				HumanNewCDNow[HumanIndex]=0;
 				HumanNewCDMax[HumanIndex]=(byte)0;
-				HumanNewCDKitai[HumanIndex]=(short)0;
+				HumanNewCDKitai[HumanIndex]=0;
 				HumanNewCDThemaIndex[HumanIndex]=(byte)0;
 				HumanNewCDThemaLevel[HumanIndex]=(byte)0;
-				HumanKiryokuMax[HumanIndex]=ZyuminParaNow[(int)(HumanZyumin[HumanIndex])][7];
+				HumanKiryokuMax[HumanIndex]=ZyuminParaNow[HumanZyumin[HumanIndex]][7];
 				for(int i=0; i<GoodsMax; i++){
 					if(GoodsEnabled[i]==4 && GoodsKouka[i]==1){
 						HumanKiryokuMax[HumanIndex]+=40;
 					}
 				}
 				HumanKiryokuNow[HumanIndex]=(byte)(HumanKiryokuMax[HumanIndex]/2);
-				HumanYarukiNow[HumanIndex]=(short)40;
+				HumanYarukiNow[HumanIndex]=40;
 				HumanMuzukasiMax[HumanIndex]=(byte)0;
 				HumanObjec[HumanIndex]=(short)(ObjecIndex);
 				ObjecHuman[ObjecIndex]=(short)(HumanIndex);
@@ -363,10 +363,10 @@ namespace form
 				HumanY[HumanIndex]=-500;
 				HumanPX[HumanIndex]=HumanX[HumanIndex];
 				HumanPY[HumanIndex]=HumanY[HumanIndex];
-				ObjecX[ObjecIndex]=(int)(-30);
-				ObjecWX[ObjecIndex]=(int)(20);
+				ObjecX[ObjecIndex]=-30;
+				ObjecWX[ObjecIndex]=20;
 			
-				ObjecWY[ObjecIndex]=(int)30;
+				ObjecWY[ObjecIndex]=30;
 				for(int i=0; i<HumanAverageX[HumanIndex].Length; i++){
 					HumanAverageX[HumanIndex][i]=0;
 					HumanAverageY[HumanIndex][i]=0;
@@ -421,7 +421,7 @@ namespace form
 			for(int i=0; i<MessageTime.Length; i++){
 				if(MessageTime[i]==0){
 					MessageText[i]=(TText);
-					MessageTime[i]=(short)96;
+					MessageTime[i]=96;
 					MessageMaxTime[i]=MessageTime[i];
 					MessageGraph[i]=TGraph;
 					break;
@@ -761,7 +761,7 @@ namespace form
 				}
 			}
 			TK+=LT("成長できました。ぜひ作詞作曲でご指名下さい。");
-			AddKaiwa(TK,ModeForm,1,14,4,ZyuminName[ZyuminIndex],(int)(ZyuminGraph[ZyuminIndex]));
+			AddKaiwa(TK,ModeForm,1,14,4,ZyuminName[ZyuminIndex],ZyuminGraph[ZyuminIndex]);
 		}
 	}
 }
