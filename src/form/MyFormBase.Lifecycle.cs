@@ -14,12 +14,12 @@ namespace form {
         public void CallUnitLevelEnd() {
             SoundPlay(0, -1);
             int i;
-            int[] iArr = new int[]{2, 10, 4, 5};
+            int[] paraIndex = new int[]{2, 10, 4, 5};
             for (i = 0; i < 4; i++) {
                 if (i == 0) {
                     ZyuminParaTuika[ZyuminIndex][2] = ZyuminParaTuika[ZyuminIndex][2] + BandUpParaNow[0];
                 }
-                ZyuminParaTuika[ZyuminIndex][iArr[i]] = ZyuminParaTuika[ZyuminIndex][iArr[i]] + BandUpParaNow[i];
+                ZyuminParaTuika[ZyuminIndex][paraIndex[i]] = ZyuminParaTuika[ZyuminIndex][paraIndex[i]] + BandUpParaNow[i];
             }
             ModeForm = 77;
             LoadForm(ModeForm);
@@ -27,21 +27,20 @@ namespace form {
             switch (Rndm(3)) {
                 case 0:
                     str = str + LT("/また私の持ち味である、|");
-                    int accesscount = 0;
+                    int grownCount = 0;
                     for (i = 0; i < ConceptName.Length; i++) {
                         if (ZyuminConceptMoto[ZyuminIndex][i] > 0) {
-                            int[] iArr2 = ZyuminConceptMoto[ZyuminIndex];
-                            iArr2[i] = iArr2[i] + (Rndm(2) + 1);
+                            ZyuminConceptMoto[ZyuminIndex][i] = ZyuminConceptMoto[ZyuminIndex][i] + (Rndm(2) + 1);
                             if (ZyuminConceptMoto[ZyuminIndex][i] > 10) {
                                 ZyuminConceptMoto[ZyuminIndex][i] = 10;
                             }
                             str = str + LT(ConceptName[i]);
-                            if (accesscount == 0) {
+                            if (grownCount == 0) {
                                 str = str + LT("と");
                             } else {
                                 str = str + LT("も");
                             }
-                            accesscount++;
+                            grownCount++;
                         }
                     }
                     str = str + LT("成長できました。ぜひ作詞作曲でご指名下さい。");
@@ -856,7 +855,7 @@ namespace form {
 
         public static int HumanDexTypeProg() {
             int i;
-            int i2 = 0;
+            int type = 0;
             int total = 0;
             for (i = 0; i < LiveHumanType.Length; i++) {
                 total += LiveHumanType[i][LiveIndex];
@@ -866,12 +865,12 @@ namespace form {
             while (i < LiveHumanType.Length) {
                 total -= LiveHumanType[i][LiveIndex];
                 if (total <= 0) {
-                    i2 = i;
+                    type = i;
                     break;
                 }
                 i++;
             }
-            return i2;
+            return type;
         }
 
         public static int UnitPara(int mode, int index) {
