@@ -36,9 +36,6 @@ namespace form {
 			o+=CallZyuminParaNow(ZyuminIndex,1)/22;
 			o+=CallZyuminParaNow(ZyuminIndex,2)/17;
 			o+=CallZyuminParaNow(ZyuminIndex,3)/15;
-			if(LiveIndex==12){
-				o=o;
-			}
 			tkihon+=o;
 			LogD(LT("ゲノｴｻネ[残]ウウと", o));
 			
